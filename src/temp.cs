@@ -121,7 +121,7 @@ public class Main : MonoBehaviour
 		if (width > height)
 			fieldOfView = 39;
 		else
-			fieldOfView = (float)height / (float)width * 39;
+			fieldOfView = (float)height / width * 39;
 
 		GameObject.Find ("Main Camera").camera.fieldOfView = fieldOfView;
 		if (width > height) 
@@ -173,7 +173,7 @@ public class Main : MonoBehaviour
 			if (width > height)
 				fieldOfView = 39;
 			else
-				fieldOfView = (float)height / (float)width * 39;
+				fieldOfView = (float)height / width * 39;
 			
 			GameObject.Find ("Main Camera").camera.fieldOfView = fieldOfView;
 		}
@@ -261,7 +261,7 @@ public class Main : MonoBehaviour
 					// This runs 0.7 s after the tap, after the 0.35 s fade-out has ended. Snapping
 					// to a fixed spot first means the relative 0.011 rise always ends at (0,
 					// 0.011, -0.04584194), wherever the 0.2 s drop left the triangle.
-					Triangle.position = new Vector3(0, 0, (float)(-0.04584194));
+					Triangle.position = new Vector3(0, 0, -0.04584194f);
 
 					colorTo = Triangle.renderer.material.color;
 					colorTo.a = 1f;

@@ -268,8 +268,7 @@ public class Main : MonoBehaviour
 					HOTween.To (Triangle.renderer.material, 0.4f, new TweenParms ().Prop ("color", colorTo).OnComplete(Complete));
 					HOTween.To (Triangle, 0.4f, new TweenParms ().Prop ("position", new Vector3 (0, 0.011f, 0), true));
 					
-					colorTo = new Color (255, 255, 255, 1);
-					HOTween.To (Text.renderer.material, 0.4f, new TweenParms ().Prop ("color", colorTo));
+					HOTween.To (Text.renderer.material, 0.4f, new TweenParms ().Prop ("color", new Color (255, 255, 255, 1)));
 					// The answer text is still transparent from its 0.2 s fade, so the new answer
 					// only shows as it fades back in.
 					ChangeText ();

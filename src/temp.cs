@@ -232,7 +232,7 @@ public class Main : MonoBehaviour
 				// двигаем трехгранку
 				HOTween.To (Triangle, 0.2f, new TweenParms ().Prop ("position", new Vector3 (0, -0.011f, 0), true));
 				
-				// The text fades in 0.2 s, ahead of the triangle's 0.35 s fade.
+				// The text fades out in 0.2 s, ahead of the triangle's 0.35 s fade.
 				HOTween.To (Text.renderer.material, 0.2f, new TweenParms ().Prop ("color", new Color (255, 255, 255, 0)));
 				}
 			}
